@@ -57,13 +57,13 @@ namespace MelveDex.Engine.Plugin.Mock
                     throw new ArgumentException($"ArgumentException thrown for amount {amount}");
 
                 case 101.08M:
-                    throw new EFTException(EFTException.EFTErrorCode.TransactionIsNull, $"ArgumentException thrown for amount {amount}");
+                    throw new EFTException(EFTException.EFTErrorCode.TransactionIsNull, $"EFTException thrown for amount {amount}");
 
                 case 101.09M:
-                    throw new EFTException(EFTException.EFTErrorCode.ParameterIsNull, $"ArgumentException thrown for amount {amount}");
+                    throw new EFTException(EFTException.EFTErrorCode.ParameterIsNull, $"EFTException thrown for amount {amount}");
 
                 case 101.10M:
-                    throw new EFTException(EFTException.EFTErrorCode.TerminalBusy, $"ArgumentException thrown for amount {amount}");
+                    throw new EFTException(EFTException.EFTErrorCode.TerminalBusy, $"EFTException thrown for amount {amount}");
 
                 // Amounts from 102.01 to 102.12 raise accessory errors (EAException). Amounts from
                 // 101.01 to 101.10 raise payment errors, except 101.07.
