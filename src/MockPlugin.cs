@@ -12,10 +12,13 @@ namespace MelveDex.Engine.Plugin.Mock
 			Logger.SetLogService(logService);
 			PrinterService = new Printer(printerDelayTime);
 			LineItemService = new LineItemService();
+			EFTService = new EFTService();
 		}
 
 		public IPrinterService PrinterService { get; }
 
 		public ILineItemService LineItemService { get; }
+
+		public IEFTService EFTService { get; }
 	}
 }

@@ -54,6 +54,15 @@ namespace MelveDex.Engine.Domain.EFT
 		public AmountBreakdown AmountBreakdown { get; set; }
 	}
 
+	public class EFTResponse
+	{
+		public AuthorizationStatus AuthorizationStatus { get; set; }
+
+		public EFTVerificationMethod VerificationMethod { get; set; }
+
+		public List<Receipt> Receipts { get; set; }
+	}
+
 	public enum AuthorizationStatus
 	{
 		Approved,

@@ -55,4 +55,9 @@ namespace MelveDex.Engine.Domain.Services
 
 		Task<LineItemResult> UpdateLineItem(UpdateLineItemRequest request);
 	}
+
+	public interface IEFTService
+	{
+		Task<EFTResponse> Sale(BaseRequest request);
+	}
 }
