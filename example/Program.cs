@@ -1,8 +1,9 @@
 using System;
-using System.Collections.Generic;
+using System.Globalization;
 using System.Threading.Tasks;
 
 using MelveDex.Engine.Domain.EFT;
+using MelveDex.Engine.Domain.ExternalAccessoryManagement;
 using MelveDex.Engine.Domain.LineItems;
 using MelveDex.Engine.Domain.Services;
 
@@ -21,12 +22,28 @@ namespace MelveDex.Engine.Plugin.Mock.Example
 	}
 
 	/// <summary>
-	/// Does the engine's part: creates the plug-in and runs one sale through its services.
+	/// Does the engine's part: creates the plug-in and runs one sale of the total and optional
+	/// tip given on the command line.
 	/// </summary>
 	internal static class Program
 	{
-		private static async Task Main(string[] args)
+		private static async Task<int> Main(string[] args)
 		{
+			if (args.Length == 0)
+			{
+				Console.WriteLine("usage: dotnet run --project example -- TOTAL [TIP]");
+				return 1;
+			}
+
+			var request = new BaseRequest
+			{
+				TransactionId = "EXAMPLE-0001",
+				AmountBreakdown = new AmountBreakdown
+				{
+					TotalAmount = decimal.Parse(args[0], CultureInfo.InvariantCulture),
+					TipAmount = args.Length > 1 ? decimal.Parse(args[1], CultureInfo.InvariantCulture) : 0M,
+				},
+			};
 			var plugin = new MockPlugin(new ConsoleLogService(), 100);
 			var printer = plugin.PrinterService;
 			var lineItems = plugin.LineItemService;
@@ -34,10 +51,26 @@ namespace MelveDex.Engine.Plugin.Mock.Example
 			Console.WriteLine("OpenPrinterConnection: " + await printer.OpenPrinterConnection());
 			Console.WriteLine("ShowLineItemScreen: " + await lineItems.ShowLineItemScreen());
 			Console.WriteLine("AddLineItems: " + await lineItems.AddLineItems(new AddLineItemRequest()));
-			var receiptLines = new List<ReceiptLine> { new ReceiptLine { Line = "Merchandise" } };
-			Console.WriteLine("PrintReceipt: " + await printer.PrintReceipt(receiptLines));
+			try
+			{
+				var response = await plugin.EFTService.Sale(request);
+				Console.WriteLine("AuthorizationStatus: " + response.AuthorizationStatus);
+				Console.WriteLine("VerificationMethod: " + response.VerificationMethod);
+				foreach (var receipt in response.Receipts)
+				{
+					Console.WriteLine($"Receipt {receipt.Type}:");
+					receipt.Lines.ForEach(line => Console.WriteLine("  " + line.Line));
+					Console.WriteLine("PrintReceipt: " + await printer.PrintReceipt(receipt.Lines));
+				}
+			}
+			catch (Exception e) when (e is EFTException || e is EAException || e is ArgumentException)
+			{
+				object code = e is EFTException eft ? eft.ErrorCode : e is EAException ea ? ea.ErrorCode : "no code";
+				Console.WriteLine($"{e.GetType().Name} {code}: {e.Message}");
+			}
 			Console.WriteLine("LineFeed: " + await printer.LineFeed());
 			Console.WriteLine("RemoveAllLineItems: " + await lineItems.RemoveAllLineItems());
+			return 0;
 		}
 	}
 }
