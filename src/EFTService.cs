@@ -18,10 +18,6 @@ namespace MelveDex.Engine.Plugin.Mock
 		/// </summary>
 		private int delayTime = 1000;
 
-		public EFTService()
-		{
-		}
-
 		public async Task<EFTResponse> Sale(BaseRequest request)
 		{
 			Logger.Log(LoggingLevel.Trace, "EFTService.Sale");
