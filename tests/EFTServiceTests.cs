@@ -14,12 +14,12 @@ namespace MelveDex.Engine.Plugin.Mock.Tests
 	{
 		private readonly IEFTService eftService = new MockPlugin(new RecordingLogService(), 0).EFTService;
 
-		private Task<EFTResponse> Sale(decimal totalAmount, decimal tipAmount = 0M)
+		private Task<EFTResponse> Sale(decimal totalAmount)
 		{
 			return eftService.Sale(new BaseRequest
 			{
 				TransactionId = "T-1",
-				AmountBreakdown = new AmountBreakdown { TotalAmount = totalAmount, TipAmount = tipAmount },
+				AmountBreakdown = new AmountBreakdown { TotalAmount = totalAmount },
 			});
 		}
 
