@@ -2,8 +2,8 @@ namespace MelveDex.Engine.Plugin.Mock
 {
     using System;
 
-    using global::MelveDex.Engine.Domain.EFT;
-    using global::MelveDex.Engine.Domain.ExternalAccessoryManagement;
+    using MelveDex.Engine.Domain.EFT;
+    using MelveDex.Engine.Domain.ExternalAccessoryManagement;
 
     /// <summary>
     /// Maps trigger amounts to payment or accessory errors so a caller's error handling can be
