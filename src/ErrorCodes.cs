@@ -35,8 +35,7 @@ namespace MelveDex.Engine.Plugin.Mock
                 case 101.02M:
                     // The inner ArgumentException carries the parameter name, so tests can check
                     // the wrapped cause as well as the InvalidParameter code.
-                    var argumentException = new ArgumentException("Amount exception thrown", ParamName.Amount.ToString());
-                    throw new EFTException(EFTException.EFTErrorCode.InvalidParameter, $"EFTException thrown for amount {amount}", argumentException);
+                    throw new EFTException(EFTException.EFTErrorCode.InvalidParameter, $"EFTException thrown for amount {amount}", new ArgumentException("Amount exception thrown", ParamName.Amount.ToString()));
 
                 case 101.03M:
                     throw new EFTException(EFTException.EFTErrorCode.NoUserInput, $"EFTException thrown for amount {amount}");
