@@ -21,8 +21,8 @@ namespace MelveDex.Engine.Plugin.Mock
 		/// Passed straight to Task.Delay. A value of 0 completes at once, -1 waits forever, and any
 		/// other negative value makes each call fault with ArgumentOutOfRangeException.
 		/// </summary>
-		private int delayTime { get; set; }
-		private bool finishOnLineFeed { get; set; }
+		private int delayTime;
+		private bool finishOnLineFeed;
 
 		public Printer(int delayTime)
        	{
